@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Data;
 
 namespace Brarovo.Transfer
 {

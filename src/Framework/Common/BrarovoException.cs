@@ -1,0 +1,14 @@
+using System;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// An error whose message is meant for the user.
+    /// </summary>
+    public class BrarovoException : Exception
+    {
+        public BrarovoException(string message) : base(message)
+        {
+        }
+    }
+}

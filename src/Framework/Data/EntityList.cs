@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Brarovo.Framework.Data
+{
+    /// <summary>
+    /// A list of entities.
+    /// </summary>
+    public class EntityList<T> : List<T>
+    {
+    }
+}
