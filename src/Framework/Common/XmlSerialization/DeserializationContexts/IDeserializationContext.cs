@@ -1,0 +1,9 @@
+namespace Brarovo.Framework.Common.XmlSerialization.DeserializationContexts
+{
+    /// <summary>
+    /// What a deserialization runs in; a remote call may pass none.
+    /// </summary>
+    public interface IDeserializationContext
+    {
+    }
+}
