@@ -46,6 +46,8 @@ namespace Brarovo.Transfer
 
             EntitiesRegistry.RegisterClasses();
             TransferEntitiesRegistry.RegisterClasses();
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.Register(Castle.MicroKernel.Registration.Component
+                .For<ITransferServiceClientFactory>().ImplementedBy<TransferServiceClientFactoryInternal>().OnlyNewServices());
             EntityManager.EntitiesProviderFactory = new NonCacheEntitiesProviderFactory(false);
         }
 

@@ -18,7 +18,7 @@ namespace Brarovo.Framework.Common
                 typeof(IncomingInvoice), typeof(DayTime), typeof(DateInterval), typeof(AmountPercent),
                 typeof(BrarovoEvent), typeof(DateInfo), typeof(IncentiveType), typeof(CalculationType),
                 typeof(CompensationType), typeof(RevenueCalculationType), typeof(RevenueKpiType),
-                typeof(DistributionType), typeof(SearchType)
+                typeof(DistributionType), typeof(SearchType), typeof(SpecialArg)
             })
             {
                 AddType(type, type.Name);
