@@ -32,13 +32,16 @@ namespace BackOffice
             listener.Prefixes.Add(Url);
             this.users = new Dictionary<string, string>(users);
             this.users[DefaultIntegrationUser] = ServerSession.GetDefaultIntegrationUserPassword();
-            var store = new Store();
+            Store = new Store(seedFile == null ? null : Seed.Load(seedFile));
             services.Add("session", this);
-            services.Add("export", new ExportHandler(store));
-            services.Add("import", new ImportHandler(store));
+            services.Add("export", new ExportHandler(Store));
+            services.Add("import", new ImportHandler(Store));
+            services.Add("referenceIntegration", new ReferenceHandler(Store));
         }
 
         public string Url { get; private set; }
+
+        public Store Store { get; private set; }
 
         /// <summary>
         /// The logins made, in order.

@@ -52,9 +52,18 @@ namespace Brarovo.Framework.Data
             }
         }
 
+        /// <summary>
+        /// Logs out; a server that can no longer be reached ends the session all the same.
+        /// </summary>
         public static void Disconnect()
         {
-            logoutCaller.Invoke(typeof(object), new object[0], null);
+            try
+            {
+                logoutCaller.Invoke(typeof(object), new object[0], null);
+            }
+            catch (WebException)
+            {
+            }
             SessionId = null;
         }
 
