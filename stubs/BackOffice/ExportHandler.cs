@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization;
 using Brarovo.Framework.Data;
 
 namespace BackOffice
@@ -191,6 +193,40 @@ namespace BackOffice
             store.AddEvent(string.Format("export to the financial form: day {0:d}, {1} days, {2}, {3}, {4}",
                 operDay, exportedDays, exportPath, manual ? "manual" : "automatic", success ? "succeeded" : "failed"));
             return null;
+        }
+
+        // Entities: each travels as its XML under its registered class name; a class is asked
+        // for by its short name.
+
+        private List<EntitiesUpdateItem> Entities(Func<Revised<PersistedEntity>, bool> filter)
+        {
+            return store.Entities.Values.Where(filter).Select(e => new EntitiesUpdateItem(e.Value.Id,
+                EntitiesRegistryBase.GetName(e.Value.GetType()), Serializer.Serialize(e.Value), false)).ToList();
+        }
+
+        public List<EntitiesUpdateItem> GetPersistedEntities(List<string> classNames, bool deep, bool includeDeleted)
+        {
+            return Entities(e => classNames.Contains(e.Value.GetType().Name) && (includeDeleted || !e.Value.Deleted));
+        }
+
+        public List<EntitiesUpdateItem> GetPersistedEntitiesByRevision(List<string> classNames, bool deep, bool includeDeleted, int fromRevision, bool isClientChain)
+        {
+            return Entities(e => classNames.Contains(e.Value.GetType().Name) && (includeDeleted || !e.Value.Deleted) && e.Revision > fromRevision);
+        }
+
+        public List<EntitiesUpdateItem> GetCachedEntities(List<Guid> ids, bool deep)
+        {
+            return Entities(e => ids.Contains(e.Value.Id));
+        }
+
+        /// <summary>
+        /// The entities of the classes changed after the revision; from -1 that is all of them, as a
+        /// full update.
+        /// </summary>
+        public EntitiesUpdate UpdatePersistedEntities(List<string> classNames, int fromRevision)
+        {
+            return new EntitiesUpdate(store.NodeId, store.Revision, fromRevision < 0,
+                Entities(e => classNames.Contains(e.Value.GetType().Name) && e.Revision > fromRevision));
         }
 
         // Server facts

@@ -243,6 +243,32 @@ namespace BackOffice
             return null;
         }
 
+        // Entities
+
+        /// <summary>
+        /// Keeps the entities sent; with markNotImportedAsDeleted the kept entities of their
+        /// classes that were not sent are marked deleted.
+        /// </summary>
+        public object ImportEntities(EntityImporter entityImporter, bool markNotImportedAsDeleted)
+        {
+            var revision = store.NextRevision();
+            var imported = entityImporter.EntitiesToImport.Select(e => e.Value).ToList();
+            if (markNotImportedAsDeleted)
+            {
+                var types = imported.Select(e => e.GetType()).ToList();
+                foreach (var kept in store.Entities.Values.ToList().Where(k => types.Contains(k.Value.GetType()) && imported.All(e => e.Id != k.Value.Id)))
+                {
+                    kept.Value.Deleted = true;
+                    store.Entities[kept.Value.Id] = new Revised<PersistedEntity>(kept.Value, revision);
+                }
+            }
+            foreach (var entity in imported)
+            {
+                store.Entities[entity.Id] = new Revised<PersistedEntity>(entity, revision);
+            }
+            return null;
+        }
+
         // Users
 
         /// <summary>

@@ -41,6 +41,7 @@ namespace BackOffice
         public Dictionary<Guid, int> LocalIds { get; } = new Dictionary<Guid, int>();
         public List<MappingElement> MappingElements { get; } = new List<MappingElement>();
         public List<string> Events { get; } = new List<string>();
+        public Dictionary<Guid, Revised<PersistedEntity>> Entities { get; } = new Dictionary<Guid, Revised<PersistedEntity>>();
         public List<ExternalMenuGroup> Groups { get; } = new List<ExternalMenuGroup>();
         public List<ExternalMenuItem> Products { get; } = new List<ExternalMenuItem>();
         public List<ExternalTreeMenuChangeDocument> PriceLists { get; } = new List<ExternalTreeMenuChangeDocument>();
