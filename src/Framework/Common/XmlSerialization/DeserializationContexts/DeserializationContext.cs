@@ -3,8 +3,9 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Framework.Common.XmlSerialization.DeserializationContexts
 {
     /// <summary>
-    /// The context in which entities read from the server are deserialized: the entity provider
-    /// they belong to.
+    /// The context the entity managers read server entities in. Entities travel whole, with the
+    /// objects they hold, so the serializer has nothing to look up through the provider and the
+    /// context carries nothing it reads.
     /// </summary>
     public class DeserializationContext : IDeserializationContext
     {
