@@ -85,6 +85,22 @@ namespace Brarovo.Transfer.Tests
         }
 
         [Fact]
+        public void SimpleValuesKeepTheirExactForm()
+        {
+            var values = new List<object>
+            {
+                "", "  padded  ", null, 0.1m, -12345678901234.5678m, new DateTime(2026, 2, 3, 4, 5, 6, 789, DateTimeKind.Utc),
+                new DateTime(2026, 2, 3, 4, 5, 6, DateTimeKind.Unspecified), TimeSpan.FromMinutes(-90), 'ж', long.MinValue, double.Epsilon,
+                Guid.NewGuid(), (sbyte)-5, true
+            };
+            var copy = (List<object>)RoundTrip(values);
+            Assert.Equal(values, copy);
+            Assert.Equal(DateTimeKind.Utc, ((DateTime)copy[5]).Kind);
+            Assert.Equal(DateTimeKind.Unspecified, ((DateTime)copy[6]).Kind);
+            Assert.Equal("0.1", ((decimal)copy[3]).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
         public void UnknownOrUnregisteredClassesAreRefusedByName()
         {
             var xml = "<value class=\"brarovo.db.Nowhere\" id=\"1\"/>";
