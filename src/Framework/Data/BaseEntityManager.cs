@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
+using Brarovo.Framework.Common;
 using log4net;
 
 namespace Brarovo.Framework.Data
@@ -13,7 +14,7 @@ namespace Brarovo.Framework.Data
     /// </summary>
     public abstract class BaseEntityManager : IEntitiesProvider
     {
-        protected static readonly ILog Log = LogManager.GetLogger(typeof(BaseEntityManager));
+        protected static readonly ILog Log = LogFactory.Instance.GetLogger(typeof(BaseEntityManager));
 
         protected readonly IDictionary<Guid, PersistedEntity> entities = new Dictionary<Guid, PersistedEntity>();
         protected readonly IDictionary<Type, EntityList<PersistedEntity>> entitiesByType = new Dictionary<Type, EntityList<PersistedEntity>>();
