@@ -17,7 +17,7 @@ namespace Brarovo.Data
     /// with the session in the header "session" and a body "call" that holds the arguments, in
     /// the order and under the names added, then the special arguments as "specialArgs". The
     /// answer is the serialized result; a failed call answers with status 500 and the message in
-    /// an element "error".
+    /// an element "error"; any other error answer is a failure to reach the server.
     /// </summary>
     public class RemoteMethodCaller
     {
@@ -97,7 +97,7 @@ namespace Brarovo.Data
         internal object Invoke(Type resultType, object[] args, TimeSpan? requestTimeout)
         {
             var body = new StringBuilder();
-            using (var writer = XmlWriter.Create(body, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            using (var writer = XmlWriter.Create(body, new XmlWriterSettings { OmitXmlDeclaration = true, NewLineHandling = NewLineHandling.Entitize }))
             {
                 writer.WriteStartElement("call");
                 for (var i = 0; i < argNames.Count; i++)
@@ -136,11 +136,25 @@ namespace Brarovo.Data
                 {
                     throw;
                 }
-                using (var reader = XmlReader.Create(ex.Response.GetResponseStream()))
+                string error = null;
+                try
                 {
-                    reader.ReadToFollowing("error");
-                    throw new BrarovoException(reader.ReadElementContentAsString());
+                    using (var reader = XmlReader.Create(ex.Response.GetResponseStream()))
+                    {
+                        if (reader.ReadToFollowing("error"))
+                        {
+                            error = reader.ReadElementContentAsString();
+                        }
+                    }
                 }
+                catch (XmlException)
+                {
+                }
+                if (error == null)
+                {
+                    throw;
+                }
+                throw new BrarovoException(error);
             }
             using (response)
             using (var reader = new XmlTextReader(new StreamReader(response.GetResponseStream(), Encoding.UTF8)) { XmlResolver = null })

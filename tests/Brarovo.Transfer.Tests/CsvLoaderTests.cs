@@ -134,6 +134,13 @@ namespace Brarovo.Transfer.Tests
         }
 
         [Fact]
+        public void RowsEndingWithTheDelimiterAreRead()
+        {
+            var groups = Loader.LoadGroups(Write("trailing.csv", "Article;Name", "A;Салаты;"), ';', Encoding.UTF8);
+            Assert.Equal("Салаты", groups.Single().Name);
+        }
+
+        [Fact]
         public void AssemblyChartRowsWithoutAProductContinueTheChart()
         {
             var path = Write("charts.csv",

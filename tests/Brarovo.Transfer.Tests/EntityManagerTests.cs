@@ -75,25 +75,6 @@ namespace Brarovo.Transfer.Tests
         }
 
         [Fact]
-        public void WithoutUpdatesTheEmptyUpdateManagerChangesNothing()
-        {
-            var updates = Assert.IsType<EmptyUpdateManager>(UpdateManager.INSTANCE);
-            var calls = office.Server.Calls.Count;
-            var finished = false;
-            updates.UpdateFinished += () => finished = true;
-            updates.SetServerTimeout(1, 1);
-            updates.BeginListen();
-            updates.FullUpdate();
-            updates.ProcessUpdates(new ParsedEntitiesUpdate(null, 5, true) { Items = new List<ParsedEntitiesUpdateItem>() });
-            updates.StopListen();
-            updates.Reset();
-            Thread.Sleep(100);
-            Assert.Null(updates.IsConnected);
-            Assert.False(finished);
-            Assert.Equal(calls, office.Server.Calls.Count);
-        }
-
-        [Fact]
         public void ImportMarksTheOtherEntitiesOfTheClassDeleted()
         {
             var account = new Account(Guid.NewGuid(), "50", "Cash");

@@ -74,6 +74,37 @@ namespace Brarovo.Transfer.Tests
         }
 
         [Fact]
+        public void AnHttpErrorWithoutTheErrorElementOrNoServerIsAFailedConnection()
+        {
+            using (var other = new BackOfficeFixture())
+            {
+                BaseIntegrationTool.InitConnection(other.Settings());
+                var settings = other.Settings();
+                settings.ServerRmsUrl = other.Server.Url.Replace("127.0.0.1", "localhost");
+                var error = Assert.Throws<BrarovoException>(() => BaseIntegrationTool.InitConnection(settings));
+                Assert.Equal("Не удалось подключиться к серверу: ConnectionFailed", error.Message);
+
+                settings.ServerRmsUrl = "http://localhost:1/";
+                error = Assert.Throws<BrarovoException>(() => BaseIntegrationTool.InitConnection(settings));
+                Assert.Equal("Не удалось подключиться к серверу: ConnectionFailed", error.Message);
+            }
+        }
+
+        [Fact]
+        public void DoublesAndLineBreaksComeBackUnchangedFromTheServer()
+        {
+            var comment = "строка 1\r\nстрока 2\rстрока 3";
+            TransferServiceClientFactory.ImportService.ImportDocuments(new List<ExternalDocument>
+            {
+                new VirtualAttendanceExternalDocument(ExternalDocumentType.EMPLOYEE_TIME_ACCOUNTING, new DateTime(2026, 4, 2), "V-1", false, true,
+                    null, null, comment, null, null, 60, 1.0 / 3, null, null, null, null, null, null, null)
+            }).CallSync();
+            var kept = (VirtualAttendanceExternalDocument)TransferServiceClientFactory.ExportService.GetDocuments(null, null, null, null, null).CallSync().Single(d => d.Number == "V-1");
+            Assert.Equal(1.0 / 3, kept.DinnerTime);
+            Assert.Equal(comment, kept.Comment);
+        }
+
+        [Fact]
         public void DocumentHeadersAreKeyedByNumberAndTheFirstOfTwoIsKept()
         {
             var first = Invoice("H-1");

@@ -90,7 +90,7 @@ namespace Brarovo.Transfer.Tests
             var values = new List<object>
             {
                 "", "  padded  ", null, 0.1m, -12345678901234.5678m, new DateTime(2026, 2, 3, 4, 5, 6, 789, DateTimeKind.Utc),
-                new DateTime(2026, 2, 3, 4, 5, 6, DateTimeKind.Unspecified), TimeSpan.FromMinutes(-90), 'ж', long.MinValue, double.Epsilon,
+                new DateTime(2026, 2, 3, 4, 5, 6, DateTimeKind.Unspecified), TimeSpan.FromMinutes(-90), 'ж', long.MinValue, double.Epsilon, 0.1 + 0.2, 1f / 3,
                 Guid.NewGuid(), (sbyte)-5, true
             };
             var copy = (List<object>)RoundTrip(values);

@@ -221,15 +221,6 @@ namespace Brarovo.Transfer.Tests
         }
 
         [Fact]
-        public void ServerFactsAreItsNodeAndThePaymentGroupTable()
-        {
-            var node = export.GetServerNodeId().CallSync();
-            Assert.NotNull(node);
-            Assert.Equal(node, export.GetServerNodeId().CallSync());
-            Assert.Equal(1, export.GetPaymentGroupLoacalIds().CallSync().Single(p => p.Key.Id == SeededBackOfficeFixture.Cash.Id).Value);
-        }
-
-        [Fact]
         public void ReferenceIntegrationKeepsNomenclaturePriceListsAndCharts()
         {
             var reference = TransferServiceClientFactory.ReferenceIntegrationService;

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.IO;
 using CsvHelper.Configuration;
@@ -10,8 +11,10 @@ namespace Brarovo.Common.Csv
     /// </summary>
     public class CsvReader : CsvHelper.CsvDataReader
     {
+        private readonly CsvHelper.CsvReader csv;
+
         public CsvReader(TextReader reader, bool hasHeaders, char delimiter)
-            : base(new CsvHelper.CsvReader(reader, new CsvConfiguration(CultureInfo.InvariantCulture)
+            : this(new CsvHelper.CsvReader(reader, new CsvConfiguration(CultureInfo.InvariantCulture)
             {
                 HasHeaderRecord = hasHeaders,
                 Delimiter = delimiter.ToString(),
@@ -21,19 +24,18 @@ namespace Brarovo.Common.Csv
         {
         }
 
+        private CsvReader(CsvHelper.CsvReader csv)
+            : base(csv)
+        {
+            this.csv = csv;
+        }
+
         /// <summary>
         /// The index of the column with that header, or -1 when there is none.
         /// </summary>
         public int GetFieldIndex(string header)
         {
-            for (var i = 0; i < FieldCount; i++)
-            {
-                if (GetName(i) == header)
-                {
-                    return i;
-                }
-            }
-            return -1;
+            return csv.HeaderRecord == null ? -1 : Array.IndexOf(csv.HeaderRecord, header);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
         public static string Serialize(object value)
         {
             var text = new StringWriter(CultureInfo.InvariantCulture);
-            using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, NewLineHandling = NewLineHandling.Entitize }))
             {
                 Serialize(writer, "value", value);
             }
@@ -147,6 +147,14 @@ namespace Brarovo.Framework.Common.XmlSerialization
             if (value is TimeSpan)
             {
                 return ((TimeSpan)value).ToString("c");
+            }
+            if (value is double)
+            {
+                return ((double)value).ToString("G17", CultureInfo.InvariantCulture);
+            }
+            if (value is float)
+            {
+                return ((float)value).ToString("G9", CultureInfo.InvariantCulture);
             }
             if (value is Enum || value is Guid || value is string)
             {
