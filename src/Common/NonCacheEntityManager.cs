@@ -18,8 +18,9 @@ namespace Brarovo.Common {
     /// </summary>
     public class NonCacheEntityManager : BaseEntityManager {
         public NonCacheEntityManager() {
-            // Subscribes to a static event, so every instance keeps stripping the entities-version
-            // argument from remote calls for as long as it lives.
+            // Subscribes to a static event, so the entities-version argument is stripped from
+            // remote calls from then on; the static handler is removed first so it is added once.
+            RemoteMethodCaller.AfterBuildSpecialArgs -= RemoveEntitiesVersionArg;
             RemoteMethodCaller.AfterBuildSpecialArgs += RemoveEntitiesVersionArg;
         }
 
@@ -76,11 +77,11 @@ namespace Brarovo.Common {
                 return items;
             }
             EntityList<PersistedEntity> entities;
-            // The per-type list is keyed by type only, so whichever of includeDeleted was used on
-            // the first load decides what later calls return, in both GetAll and GetAllNotDeleted.
+            // The per-type list is keyed by type only, so it holds the deleted entities too and
+            // GetAllNotDeleted leaves them out of what it returns.
             var exist = entitiesByType.TryGetValue(typeof(TEntity), out entities);
             if (!exist) {
-                var items = GetPersistedEntities<TEntity>(includeDeleted, IsDeepEntity);
+                var items = GetPersistedEntities<TEntity>(true, IsDeepEntity);
                 entities = new EntityList<PersistedEntity>();
                 foreach (var item in items) {
                     // The server list may contain the same entity twice; duplicates are kept out
@@ -91,23 +92,24 @@ namespace Brarovo.Common {
                         this.entities.Add(item.Id, item);
                 }
                 this.entitiesByType.Add(typeof (TEntity), entities);
-                // The first call returns the server result as loaded; later calls return a new
-                // read-only copy cast from the stored list.
-                return items;
+                // The first call returns a copy of the server result as loaded; later calls return
+                // a new read-only copy cast from the stored list.
+                return items.Where(e => includeDeleted || !e.Deleted).ToList().AsReadOnly();
             }
-            return entities.Cast<TEntity>().ToList().AsReadOnly();
+            return entities.Cast<TEntity>().Where(e => includeDeleted || !e.Deleted).ToList().AsReadOnly();
         }
 
         public override T Get<T>(Guid id) {
             if (!useTemporaryCache)
                 return GetCachedEntity<T>(id, IsDeepEntity);
             PersistedEntity entity;
-            // A miss is fetched from the server and stored even when the result is null, so a
-            // missing id keeps returning null without asking again.
+            // A miss is fetched from the server and stored when found, so a missing id is asked
+            // for again on the next call.
             var exist = entities.TryGetValue(id, out entity);
             if (!exist) {
                 entity = GetCachedEntity<T>(id, IsDeepEntity);
-                entities.Add(id, entity);
+                if (entity != null)
+                    entities.Add(id, entity);
             }
             // Throws InvalidCastException if the stored entity for this id is not a T.
             return (T)entity;

@@ -32,8 +32,9 @@ namespace Brarovo.Common {
         private static readonly List<Type> filteredTypes = new List<Type>();
 
         public FilteredEntityManager() {
-            // Every instance subscribes to a static event and is never unsubscribed, so each one
-            // created adds another handler that stays alive.
+            // The handler is static, so it is removed first and stays subscribed once however many
+            // instances are created.
+            RemoteMethodCaller.AfterBuildSpecialArgs -= RemoveEntitiesVersionArg;
             RemoteMethodCaller.AfterBuildSpecialArgs += RemoveEntitiesVersionArg;
         }
 
@@ -50,11 +51,13 @@ namespace Brarovo.Common {
             get {
                 // Built fresh on each read from the type names only, so two filtered types with
                 // the same short name give duplicate names.
-                var result = new List<string>(filteredTypes.Count);
-                foreach (var t in filteredTypes) {
-                    result.Add(t.Name);
+                lock (filteredTypes) {
+                    var result = new List<string>(filteredTypes.Count);
+                    foreach (var t in filteredTypes) {
+                        result.Add(t.Name);
+                    }
+                    return result;
                 }
-                return result;
             }
         }
 
@@ -62,7 +65,9 @@ namespace Brarovo.Common {
         /// Duplicates are not checked; the same type added twice is listed twice.
         /// </summary>
         public static void AddFilteredTypes(List<Type> types) {
-            filteredTypes.AddRange(types);
+            lock (filteredTypes) {
+                filteredTypes.AddRange(types);
+            }
             // With the filtered update manager, the cache is filled only while it is listening;
             // otherwise BeginListen's loop and FullUpdate load these types. With any other
             // manager, the types are loaded right away.
@@ -97,9 +102,9 @@ namespace Brarovo.Common {
                         entityList = new EntityList<PersistedEntity>();
                         entitiesByType.Add(lists.Key, entityList);
                     }
-                    // Appends without removing earlier entries, so loading the same type again
-                    // adds its entities to the list a second time, while the id map keeps only the
-                    // latest copy.
+                    // The fresh load replaces the type's list, so loading the same type again
+                    // lists its entities once, as the id map keeps only the latest copy.
+                    entityList.Clear();
                     entityList.AddRange(lists.Value);
                     foreach (var value in lists.Value) {
                         if (!entities.ContainsKey(value.Id)) {
@@ -234,22 +239,28 @@ namespace Brarovo.Common {
         }
 
         private void UpdateThreadFunction() {
-            while (listened) {
-                // The current revision is sent so the server returns only changes made after it.
-                var result = TransferServiceClientFactory.ExportService.UpdatePersistedEntities(FilteredEntityManager.FilteredClassNames, EntityManager.INSTANCE.EntitiesUpdateRevision).CallSync();
-                // Checked after the blocking call so a result arriving after StopListen is
-                // dropped.
-                if (cancel) {
-                    break;
-                }
-                // An unchanged revision means nothing new, so no update is applied and
-                // UpdateFinished is not raised.
-                if (result.Revision != EntityManager.INSTANCE.EntitiesUpdateRevision) {
-                    var update = CreateParsedEntitiesUpdate(result);
-                    EntityManager.INSTANCE.OnDataUpdate(update);
-                    if (UpdateFinished != null) {
-                        UpdateFinished();
+            // A thread that a later BeginListen has replaced stops as well.
+            while (listened && updateThread == Thread.CurrentThread) {
+                try {
+                    // The current revision is sent so the server returns only changes made after it.
+                    var result = TransferServiceClientFactory.ExportService.UpdatePersistedEntities(FilteredEntityManager.FilteredClassNames, EntityManager.INSTANCE.EntitiesUpdateRevision).CallSync();
+                    // Checked after the blocking call so a result arriving after StopListen is
+                    // dropped.
+                    if (cancel || updateThread != Thread.CurrentThread) {
+                        break;
                     }
+                    // An unchanged revision means nothing new, so no update is applied and
+                    // UpdateFinished is not raised.
+                    if (result.Revision != EntityManager.INSTANCE.EntitiesUpdateRevision) {
+                        var update = CreateParsedEntitiesUpdate(result);
+                        EntityManager.INSTANCE.OnDataUpdate(update);
+                        if (UpdateFinished != null) {
+                            UpdateFinished();
+                        }
+                    }
+                } catch (Exception ex) {
+                    // A failed poll is logged; the next one comes after the interval.
+                    LOG.Error("Can't update entities.", ex);
                 }
                 Thread.Sleep(timeout);
             }

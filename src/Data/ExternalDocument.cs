@@ -103,7 +103,7 @@ namespace Brarovo.Data
         /// </summary>
         public virtual string GetDepartmentId()
         {
-            return items.Count > 0 && items[0] is ExternalStoreDocumentItem
+            return items != null && items.Count > 0 && items[0] is ExternalStoreDocumentItem
                 ? ((ExternalStoreDocumentItem)items[0]).DepartmentId
                 : string.Empty;
 
@@ -111,7 +111,7 @@ namespace Brarovo.Data
 
         public virtual string GetDepartmentName()
         {
-            return items.Count > 0 && items[0] is ExternalStoreDocumentItem
+            return items != null && items.Count > 0 && items[0] is ExternalStoreDocumentItem
                 ? ((ExternalStoreDocumentItem)items[0]).DepartmentName
                 : string.Empty;
         }

@@ -69,6 +69,7 @@ namespace Brarovo.Transfer
             if (!string.IsNullOrEmpty(conectedServerRmsUrl) && EntityManager.EntitiesProviderFactory != null)
             {
                 ServerSession.Disconnect();
+                conectedServerRmsUrl = null;
             }
 
             if (entityManagerFactoryCreator != null)

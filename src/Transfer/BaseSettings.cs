@@ -157,12 +157,14 @@ namespace Brarovo.Transfer
         /// </summary>
         public static void Save(T settings)
         {
-            ObjectStateSaver.SaveObjectState(configPath, settings);
+            if (!ObjectStateSaver.SaveObjectState(configPath, settings))
+                throw new BrarovoException("Failed save: " + configPath);
         }
 
         public void Save()
         {
-            ObjectStateSaver.SaveObjectState(configPath, this);
+            if (!ObjectStateSaver.SaveObjectState(configPath, this))
+                throw new BrarovoException("Failed save: " + configPath);
         }
         #endregion Методы работы по отдельности
 

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Localization;
@@ -43,7 +44,8 @@ namespace Brarovo.Transfer.Tests
             var path = Write("nomenclature.csv",
                 "RecordType;Article;Id;Name;Type;ParentArticle;Price;BarcodesAddItem;ProductArticle;MaxAmount;MinAmount",
                 "1;G1;" + Drinks + ";Напитки;;;;;;;",
-                "2;T1;" + Tea + ";Чай;;G1;120.5;460001;;;",
+                "2;T1;" + Tea + ";\"Чай; чёрный\";;G1;120.5;460001;;;",
+                "2;T1;" + Tea + ";\"Чай; чёрный\";;G1;120.5;460002;;;",
                 "3;M1;;;;;;;T1;2;0",
                 "3;M2;;;;;;;T1;;",
                 ";X;;skipped;;;;;;;",
@@ -57,6 +59,7 @@ namespace Brarovo.Transfer.Tests
             Assert.Equal(MappingConst.EXTERNAL_MENU_GROUP_TYPE_DISH.Id, group.Type);
             var product = Assert.Single(result.Items);
             Assert.Equal(120.5m, product.Price);
+            Assert.Equal(new[] { "460001", "460002" }, product.Barcodes);
             Assert.Equal("G1", product.ParentArticle);
             Assert.Null(product.ChequePrintable);
             Assert.False(product.UseBalanceForSell);
@@ -72,6 +75,7 @@ namespace Brarovo.Transfer.Tests
             var again = Loader.LoadNomenclature(copy, ';', Encoding.UTF8);
             Assert.Equal("Напитки", again.Groups.Single().Name);
             Assert.Equal(120.5m, again.Items.Single().Price);
+            Assert.Equal("Чай; чёрный", again.Items.Single().Name);
             Assert.Equal(2, again.ChoiceBindings.Single().Modifier.Count);
         }
 
@@ -131,6 +135,16 @@ namespace Brarovo.Transfer.Tests
             Loader.ExportChoiceBinding(path, bindings);
             Assert.Equal(3, File.ReadAllLines(path).Length - 1);
             Assert.Equal(4m, Loader.LoadChoiceBindings(path, ';', Encoding.UTF8)[0].Modifier[1].MaxAmount);
+
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            try
+            {
+                Assert.Equal(12.5m, Loader.LoadProducts(Write("dot.csv", "Article;Price", "T1;12.50"), ';', Encoding.UTF8)[0].Price);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = Localizer.Culture;
+            }
         }
 
         [Fact]
@@ -146,8 +160,8 @@ namespace Brarovo.Transfer.Tests
             var path = Write("charts.csv",
                 "ProductArticle;Amount;DateFrom;DateTo;ItemProductArticle;ItemNetWeight;ItemDepartments",
                 ";1;01.01.2026;;LOST;1;",
-                "T1;1;01.02.2026;;LEAF;0,005;1,4",
-                ";1;01.02.2026;31.12.2026;WATER;0.2;",
+                "T1;1;01.02.2026;31.12.2026;LEAF;0,005;1,4",
+                ";;;;WATER;0.2;",
                 "C1;2;01.03.2026;;BEAN;0,01;");
 
             var charts = Loader.LoadAssemblyCharts(path, ';', Encoding.UTF8);
@@ -157,6 +171,7 @@ namespace Brarovo.Transfer.Tests
             Assert.Equal(new[] { "LEAF", "WATER" }, tea.Items.Select(i => i.ProductArticle));
             Assert.Equal(new[] { "1", "4" }, tea.Items[0].Departments);
             Assert.Equal(0.2m, tea.Items[1].NetWeight);
+            Assert.Equal(1m, tea.Amount);
             Assert.Equal(new DateTime(2026, 12, 31), tea.DateTo);
 
             var copy = Path.Combine(dir, "copy.csv");
@@ -192,10 +207,12 @@ namespace Brarovo.Transfer.Tests
 
             var copy = Path.Combine(dir, "copy.csv");
             Loader.ExportPriceList(copy, priceList);
-            var lines = File.ReadAllLines(copy);
-            Assert.Equal(3, lines.Length);
-            Assert.Contains("VIP;160", lines[1]);
-            Assert.StartsWith("PL-7;15.03.2026", lines[2]);
+            var again = Loader.LoadPriceList(copy, ';', Encoding.UTF8);
+            Assert.Equal("PL-7", again.Number);
+            Assert.Equal(new DateTime(2026, 3, 15), again.Date);
+            Assert.Equal(100m, again.Items[0].NewPrice);
+            Assert.Equal(160m, again.Items[0].PricesForCategories["VIP"]);
+            Assert.Equal(2, again.Items.Count);
         }
 
         [Fact]

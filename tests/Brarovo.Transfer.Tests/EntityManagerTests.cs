@@ -60,6 +60,7 @@ namespace Brarovo.Transfer.Tests
             {
                 var cached = new NonCacheEntityManager();
                 var count = cached.GetAll<PrimaryServerImportSettings>().Count;
+                Assert.DoesNotContain(cached.GetAllNotDeleted<PrimaryServerImportSettings>(), s => s.Id == gone.Id);
                 var later = Entities.Settings("d");
                 mine.Add(later.Id);
                 Entities.Import(false, later);
@@ -129,6 +130,15 @@ namespace Brarovo.Transfer.Tests
                 Assert.True(finished.Wait(10000));
                 Assert.Equal("second", manager.Get<PrimaryServerImportSettings>(second.Id).Url);
                 Assert.Equal(office.Server.Store.Revision, manager.EntitiesUpdateRevision);
+
+                ServerSession.Disconnect();
+                Thread.Sleep(300);
+                ServerSession.Connect("INTEGRATION_LIGHT", office.Server.Url, "clerk", "secret", new StubSynchronizer());
+                finished.Reset();
+                var third = Entities.Settings("third");
+                Entities.Import(false, third);
+                Assert.True(finished.Wait(10000));
+                Assert.Equal("third", manager.Get<PrimaryServerImportSettings>(third.Id).Url);
             }
             finally
             {
@@ -139,6 +149,16 @@ namespace Brarovo.Transfer.Tests
             Thread.Sleep(300);
             Assert.Equal(calls, office.Server.Calls.Count);
             Assert.False(updates.Listened);
+
+            updates.SetServerTimeout(0, 1000);
+            updates.BeginListen();
+            Assert.True(SpinWait.SpinUntil(() => office.Server.Calls.Count > calls, 5000));
+            Thread.Sleep(200);
+            updates.StopListen();
+            updates.BeginListen();
+            Thread.Sleep(1500);
+            updates.StopListen();
+            Assert.Equal(calls + 3, office.Server.Calls.Count);
         }
     }
 }

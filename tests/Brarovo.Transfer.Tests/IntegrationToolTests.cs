@@ -67,6 +67,8 @@ namespace Brarovo.Transfer.Tests
                 var error = Assert.Throws<BrarovoException>(() => BaseIntegrationTool.InitConnection(office.Settings(password: "wrong")));
                 Assert.Equal("Не удалось подключиться к серверу: AuthenticationFailed", error.Message);
                 Assert.Equal(logins, office.Server.Logins.Count);
+                BaseIntegrationTool.InitConnection(other.Settings(login: ""));
+                Assert.Equal(2, other.Server.Logins.Count);
 
                 BaseIntegrationTool.InitConnection(office.Settings());
                 Assert.Equal("clerk", office.Server.Logins.Last());

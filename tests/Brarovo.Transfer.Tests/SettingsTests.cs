@@ -67,6 +67,10 @@ namespace Brarovo.Transfer.Tests
             TestSettings.Init("test-settings.xml", "a-much-longer-key");
             TestSettings.Save(TestSettings.Instance);
             Assert.Contains(Encrypt("a-much-l", "s3cret-word"), File.ReadAllText(TestSettings.ConfigPath("test-settings.xml")));
+
+            Directory.CreateDirectory(TestSettings.ConfigPath("settings-folder"));
+            TestSettings.Init("settings-folder", "key");
+            Assert.Throws<BrarovoException>(() => TestSettings.Instance.Save());
         }
 
         private static void ResetMeasureUnits()

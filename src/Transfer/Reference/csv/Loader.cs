@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -199,6 +200,7 @@ namespace Brarovo.Transfer.Reference.csv
         {
             var result = new CsvNomenclatureResult();
             var choiceBindings = new Dictionary<string, ExternalChoiceBindingInfo>();
+            var products = new Dictionary<string, ExternalMenuItem>();
             using (var sw = new StreamReader(fileName, encoding))
             using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
             {
@@ -214,7 +216,20 @@ namespace Brarovo.Transfer.Reference.csv
                             result.Groups.Add(LoadGroup(csv));
                             break;
                         case FieldNomenclatureRecordTypeProduct:
-                            result.Items.Add(LoadProduct(csv));
+                            // Rows of one product, one per barcode, give one item, as in LoadProducts.
+                            var key = GetProductKey(GetString(csv, FieldProductArticle), GetNullableGuid(csv, FieldProductId));
+                            ExternalMenuItem product;
+                            if (!products.TryGetValue(key, out product))
+                            {
+                                product = LoadProduct(csv);
+                                products.Add(key, product);
+                                result.Items.Add(product);
+                            }
+                            var barcodesAddItem = GetString(csv, FieldProductBarcodesAddItem);
+                            if (!string.IsNullOrEmpty(barcodesAddItem))
+                            {
+                                product.Barcodes.Add(barcodesAddItem);
+                            }
                             break;
                         case FieldNomenclatureRecordTypeChoiceBinding:
                             LoadChoiceBinding(csv, choiceBindings);
@@ -319,18 +334,21 @@ namespace Brarovo.Transfer.Reference.csv
                         currentChart = chart;
                     }
 
-                    // The card-level fields are assigned on every row, so the last row of a card
-                    // decides Amount, dates, strategy and texts. A continuation row with a blank
-                    // DateFrom throws, because GetDate rejects empty values.
-                    chart.Amount = GetNullableDecimal(csv, FieldAssemblyChartAmount);
-                    chart.DateFrom = GetDate(csv, FieldAssemblyChartDateFrom);
-                    chart.DateTo = GetNullableDate(csv, FieldAssemblyChartDateTo);
-                    chart.WriteoffStrategy = GetInt(csv, FieldAssemblyChartWriteoffStrategy, 0);
-                    chart.Technology = GetString(csv, FieldAssemblyChartTechnology);
-                    chart.Description = GetString(csv, FieldAssemblyChartDescription);
-                    chart.Appearance = GetString(csv, FieldAssemblyChartAppearance);
-                    chart.Organoleptic = GetString(csv, FieldAssemblyChartOrganoleptic);
-                    chart.OutputComment = GetString(csv, FieldAssemblyChartOutputComment);
+                    // The card-level fields are assigned on every row that names the product, so
+                    // the last such row of a card decides Amount, dates, strategy and texts;
+                    // continuation rows leave them as they are.
+                    if (!string.IsNullOrEmpty(key))
+                    {
+                        chart.Amount = GetNullableDecimal(csv, FieldAssemblyChartAmount);
+                        chart.DateFrom = GetDate(csv, FieldAssemblyChartDateFrom);
+                        chart.DateTo = GetNullableDate(csv, FieldAssemblyChartDateTo);
+                        chart.WriteoffStrategy = GetInt(csv, FieldAssemblyChartWriteoffStrategy, 0);
+                        chart.Technology = GetString(csv, FieldAssemblyChartTechnology);
+                        chart.Description = GetString(csv, FieldAssemblyChartDescription);
+                        chart.Appearance = GetString(csv, FieldAssemblyChartAppearance);
+                        chart.Organoleptic = GetString(csv, FieldAssemblyChartOrganoleptic);
+                        chart.OutputComment = GetString(csv, FieldAssemblyChartOutputComment);
+                    }
 
                     var item = new ExternalAssemblyChartItem
                     {
@@ -481,9 +499,9 @@ namespace Brarovo.Transfer.Reference.csv
             if (string.IsNullOrEmpty(str))
                 return null;
             decimal num;
-            // A value that does not parse raises BrarovoException naming both the text and the
-            // field.
-            if (!decimal.TryParse(str.Replace(".", ","), out num))
+            // A dot or a comma is read as the culture's decimal separator. A value that does not
+            // parse raises BrarovoException naming both the text and the field.
+            if (!decimal.TryParse(str.Replace(".", ",").Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out num))
                 throw new BrarovoException(string.Format(Resources.Loader_GetNullableDecimalErrorNumber, str, fieldName));
             return num;
         }
@@ -608,7 +626,8 @@ namespace Brarovo.Transfer.Reference.csv
 
         /// <summary>
         /// Writes a header line of column names, then one line per row, using the static Delimiter
-        /// and Encoding rather than the values passed to the load methods.
+        /// and Encoding rather than the values passed to the load methods. A cell holding the
+        /// delimiter, a quote or a line break is quoted, its quotes doubled.
         /// </summary>
         private static void ExportTable(string fileName, DataTable table)
         {
@@ -617,7 +636,7 @@ namespace Brarovo.Transfer.Reference.csv
             sb.AppendLine(string.Join(Delimiter.ToString(), columns));
             foreach (DataRow row in table.Rows)
             {
-                var items = row.ItemArray.Select(ToExportString);
+                var items = row.ItemArray.Select(ToExportString).Select(item => item.IndexOfAny(new[] { Delimiter, '"', '\r', '\n' }) < 0 ? item : "\"" + item.Replace("\"", "\"\"") + "\"");
                 sb.AppendLine(string.Join(Delimiter.ToString(), items));
             }
             // Deleting first makes the following append write a fresh file instead of extending an
@@ -796,9 +815,10 @@ namespace Brarovo.Transfer.Reference.csv
         }
 
         /// <summary>
-        /// Writes one row per category price, or a single row with empty category and price when
-        /// the item has none, so LoadPriceList can rebuild the same item from these rows. The
-        /// document header fields are repeated on every row.
+        /// Writes a header row without a product, then a row with empty category and the base
+        /// price when the item has one or no category prices, and one row per category price, so
+        /// LoadPriceList can rebuild the same document from these rows. The document header fields
+        /// are repeated on every row.
         /// </summary>
         public static DataTable ExportPriceList(ExternalTreeMenuChangeDocument document)
         {
@@ -818,10 +838,16 @@ namespace Brarovo.Transfer.Reference.csv
             dataTable.Columns.Add(FieldPriceListItemDepartmentId);
             dataTable.Columns.Add(FieldPriceListItemCategory);
             dataTable.Columns.Add(FieldPriceListItemNewPrice);
+            dataTable.Rows.Add(document.Number, document.Date, document.Deleted, document.Proccessed,
+                document.DeletePreviousMenu, document.ConceptionCode, document.Comment, document.IncludeAllModifiers);
             foreach (var item in document.Items)
             {
                 if (item.PricesForCategories != null && item.PricesForCategories.Count > 0)
                 {
+                    if (item.NewPrice != null)
+                    {
+                        AddPriceListToTable(dataTable, document, item, null, item.NewPrice);
+                    }
                     foreach (var price in item.PricesForCategories)
                     {
                         AddPriceListToTable(dataTable, document, item, price.Key, price.Value);
@@ -829,9 +855,7 @@ namespace Brarovo.Transfer.Reference.csv
                 }
                 else
                 {
-                    // Category and price are left empty here, so the base NewPrice is not written
-                    // in this branch.
-                    AddPriceListToTable(dataTable, document, item, null);
+                    AddPriceListToTable(dataTable, document, item, null, item.NewPrice);
                 }
             }
             return dataTable;
