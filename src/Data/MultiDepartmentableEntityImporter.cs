@@ -37,9 +37,7 @@ namespace Brarovo.Data
 			get { return departmentEntity; }
 			set
 			{
-				// The cast to object makes this a reference check, so a user-defined == on
-				// DepartmentEntity cannot change the outcome.
-				if ((object)value == null)
+				if (value == null)
 				{
 					throw new ArgumentNullException("value", "Unable to assign null to property marked as NotNull");
 				}

@@ -44,9 +44,7 @@ namespace Brarovo.Export
 		{
 			get
 			{
-				// The cast through object lets the compiler accept a conversion it could not check
-				// statically; a document of another type fails here at runtime.
-				var account = ((ExternalOutgoingInvoice)(object)document).RevenueAccount;
+				var account = ((ExternalOutgoingInvoice)document).RevenueAccount;
 				return account == null ? string.Empty : account.Code;
 			}
 		}
@@ -55,7 +53,7 @@ namespace Brarovo.Export
 		{
 			get
 			{
-				var account = ((ExternalOutgoingInvoice)(object)document).RevenueAccount;
+				var account = ((ExternalOutgoingInvoice)document).RevenueAccount;
 				return account == null ? string.Empty : account.Name;
 			}
 		}
@@ -64,7 +62,7 @@ namespace Brarovo.Export
 		{
 			get
 			{
-				var account = ((ExternalOutgoingInvoice)(object)document).WriteoffAccount;
+				var account = ((ExternalOutgoingInvoice)document).WriteoffAccount;
 				return account == null ? string.Empty : account.Code;
 			}
 		}
@@ -73,34 +71,34 @@ namespace Brarovo.Export
 		{
 			get
 			{
-				var account = ((ExternalOutgoingInvoice)(object)document).WriteoffAccount;
+				var account = ((ExternalOutgoingInvoice)document).WriteoffAccount;
 				return account == null ? string.Empty : account.Name;
 			}
 		}
 
 		public string CustomerINN
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).CustomerINN; }
+			get { return ((ExternalOutgoingInvoice)document).CustomerINN; }
 		}
 
 		public string CustomerCode
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).CustomerCode; }
+			get { return ((ExternalOutgoingInvoice)document).CustomerCode; }
 		}
 
 		public string CustomerName
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).CustomerName; }
+			get { return ((ExternalOutgoingInvoice)document).CustomerName; }
 		}
 
 		public string CustomerStoreName
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).CustomerStoreName; }
+			get { return ((ExternalOutgoingInvoice)document).CustomerStoreName; }
 		}
 
 		public string CustomerStoreCode
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).CustomerStoreCode; }
+			get { return ((ExternalOutgoingInvoice)document).CustomerStoreCode; }
 		}
 
 		/// <summary>
@@ -125,12 +123,12 @@ namespace Brarovo.Export
 
 		public string UserCode
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).UserCode; }
+			get { return ((ExternalOutgoingInvoice)document).UserCode; }
 		}
 
 		public string UserName
 		{
-			get { return ((ExternalOutgoingInvoice)(object)document).UserName; }
+			get { return ((ExternalOutgoingInvoice)document).UserName; }
 		}
 
 		public string TargetDishOuterEanCode

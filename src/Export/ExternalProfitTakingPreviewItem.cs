@@ -14,22 +14,22 @@ namespace Brarovo.Export
 	{
 		public string CashRegisterNumber
 		{
-			get { return ((ExternalProfitTaking)(object)document).CashRegisterNumber.ToString() ?? ""; }
+			get { return ((ExternalProfitTaking)document).CashRegisterNumber.ToString() ?? ""; }
 		}
 
 		public int SessionNumber
 		{
-			get { return ((ExternalProfitTaking)(object)document).SessionNumber; }
+			get { return ((ExternalProfitTaking)document).SessionNumber; }
 		}
 
 		public string CashRegisterSerial
 		{
-			get { return ((ExternalProfitTaking)(object)document).CashRegisterSerial; }
+			get { return ((ExternalProfitTaking)document).CashRegisterSerial; }
 		}
 
 		public int? SessionFiscalNumber
 		{
-			get { return ((ExternalProfitTaking)(object)document).SessionFiscalNumber; }
+			get { return ((ExternalProfitTaking)document).SessionFiscalNumber; }
 		}
 
 		/// <summary>
