@@ -112,10 +112,9 @@ namespace Brarovo.Transfer.Reference.csv
         {
             var dict = new Dictionary<string, ExternalChoiceBindingInfo>();
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     LoadChoiceBinding(csv, dict);
                 }
@@ -132,17 +131,17 @@ namespace Brarovo.Transfer.Reference.csv
             var productArticle = GetString(csvReader, FieldChoiceBindingProductArticle);
             var productId = GetNullableGuid(csvReader, FieldChoiceBindingProductId);
             var key = GetProductKey(productArticle, productId);
-            ExternalChoiceBindingInfo key2;
-            if (!result.TryGetValue(key, out key2))
+            ExternalChoiceBindingInfo binding;
+            if (!result.TryGetValue(key, out binding))
             {
-                key2 = new ExternalChoiceBindingInfo
+                binding = new ExternalChoiceBindingInfo
                            {
                                ProductArticle = productArticle,
                                ProductGuid = productId
                            };
-                result.Add(key, key2);
+                result.Add(key, binding);
             }
-            var modifier = key2.Modifier;
+            var modifier = binding.Modifier;
             var item = new ExternalModifier
                            {
                                ProductArticle = GetString(csvReader, FieldChoiceBindingArticle),
@@ -150,10 +149,8 @@ namespace Brarovo.Transfer.Reference.csv
                            };
             // The amounts are read as whole numbers and widened to decimal; an empty cell stays
             // null rather than becoming zero.
-            var nullableInt = GetNullableInt(csvReader, FieldChoiceBindingMaxAmount);
-            item.MaxAmount = nullableInt.HasValue ? Convert.ToDecimal(nullableInt.GetValueOrDefault()) : new decimal?();
-            nullableInt = GetNullableInt(csvReader, FieldChoiceBindingMinAmount);
-            item.MinAmount = nullableInt.HasValue ? Convert.ToDecimal(nullableInt.GetValueOrDefault()) : new decimal?();
+            item.MaxAmount = GetNullableInt(csvReader, FieldChoiceBindingMaxAmount);
+            item.MinAmount = GetNullableInt(csvReader, FieldChoiceBindingMinAmount);
             modifier.Add(item);
         }
         
@@ -202,10 +199,9 @@ namespace Brarovo.Transfer.Reference.csv
             var choiceBindings = new Dictionary<string, ExternalChoiceBindingInfo>();
             var products = new Dictionary<string, ExternalMenuItem>();
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     // A missing or empty RecordType becomes -1 and, like any other unknown value,
                     // matches no case, so the row is skipped.
@@ -300,10 +296,9 @@ namespace Brarovo.Transfer.Reference.csv
             var dict = new Dictionary<string, ExternalAssemblyChart>();
             ExternalAssemblyChart currentChart = null;
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     var productArticle = GetString(csv, FieldAssemblyChartProductArticle);
                     var productId = GetNullableGuid(csv, FieldAssemblyChartProductId);
@@ -498,12 +493,12 @@ namespace Brarovo.Transfer.Reference.csv
             var str = GetString(csv, fieldName);
             if (string.IsNullOrEmpty(str))
                 return null;
-            decimal num;
+            decimal value;
             // A dot or a comma is read as the culture's decimal separator. A value that does not
             // parse raises BrarovoException naming both the text and the field.
-            if (!decimal.TryParse(str.Replace(".", ",").Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out num))
+            if (!decimal.TryParse(str.Replace(".", ",").Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out value))
                 throw new BrarovoException(string.Format(Resources.Loader_GetNullableDecimalErrorNumber, str, fieldName));
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -649,10 +644,9 @@ namespace Brarovo.Transfer.Reference.csv
         {
             var items = new List<ExternalMenuGroup>();
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     var group = LoadGroup(csv);
                     items.Add(group);
@@ -725,10 +719,9 @@ namespace Brarovo.Transfer.Reference.csv
             var priceList = new ExternalTreeMenuChangeDocument(default(DateTime));
             var dict = new Dictionary<string, ExternalTreeMenuChangeDocumentItem>();
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     var productArticle = GetString(csv, FieldPriceListItemProductArticle);
                     var productId = GetNullableGuid(csv, FieldPriceListItemProductId);
@@ -880,10 +873,9 @@ namespace Brarovo.Transfer.Reference.csv
         {
             var dict = new Dictionary<string, ExternalMenuItem>();
             using (var sw = new StreamReader(fileName, encoding))
-            using (IDataReader baseReader = new CsvReader(sw, true, delimiter))
+            using (var csv = new CsvReader(sw, true, delimiter))
             {
-                var csv = (CsvReader) baseReader;
-                while (baseReader.Read())
+                while (csv.Read())
                 {
                     var productArticle = GetString(csv, FieldProductArticle);
                     var productId = GetNullableGuid(csv, FieldProductId);
