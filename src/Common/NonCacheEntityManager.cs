@@ -73,8 +73,7 @@ namespace Brarovo.Common {
         private ReadOnlyCollection<TEntity> GetAll<TEntity>(bool includeDeleted) where TEntity : PersistedEntity {
             if (!useTemporaryCache)
             {
-                var items = GetPersistedEntities<TEntity>(includeDeleted, IsDeepEntity);
-                return items;
+                return GetPersistedEntities<TEntity>(includeDeleted, IsDeepEntity);
             }
             EntityList<PersistedEntity> entities;
             // The per-type list is keyed by type only, so it holds the deleted entities too and
@@ -136,7 +135,7 @@ namespace Brarovo.Common {
                 result.AddRange(cached.Select(e => (T)this.entities[e]));
 
                 var cachedEntities = ConvertEntities<T>(TransferServiceClientFactory.ExportService
-                    .GetCachedEntities(notCached.ToList(), IsDeepEntity).CallSync());
+                    .GetCachedEntities(notCached, IsDeepEntity).CallSync());
                 foreach (var entity in cachedEntities.Where(e => !this.entities.ContainsKey(e.Id))) {
                     this.entities.Add(entity.Id, entity);
                 }

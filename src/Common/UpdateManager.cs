@@ -173,7 +173,6 @@ namespace Brarovo.Common {
         }
 
         public void ProcessUpdates(ParsedEntitiesUpdate update) {
-            return;
         }
 
         public void FullUpdate(CancellationToken? cancelToken = null) {
