@@ -37,15 +37,9 @@ namespace Brarovo.Transfer
     		// Decimal pairs with BigDecimal, so amounts keep their exact decimal digits. For
     		// example, 0.1 stays 0.1 instead of the nearest binary double.
     		AddType(typeof(Decimal), "java.math.BigDecimal");
-			AddType(typeof(Decimal), "java.math.BigDecimal");
 			// DateTime pairs with java.util.Date. TimeSpan pairs with java.sql.Time, which is a
 			// time-of-day type in Java.
 			AddType(typeof(DateTime), "java.util.Date");
-			AddType(typeof(DateTime), "java.util.Date");
-			AddType(typeof(DateTime), "java.util.Date");
-			AddType(typeof(DateTime), "java.util.Date");
-			AddType(typeof(DateTime), "java.util.Date");
-			AddType(typeof(TimeSpan), "java.sql.Time");
 			AddType(typeof(TimeSpan), "java.sql.Time");
 
 			AddType(typeof(Object), "java.lang.Object");
@@ -64,25 +58,17 @@ namespace Brarovo.Transfer
 			AddType(typeof(ByValue<>), "brarovo.db.ByValue");
 			AddType(typeof(Pair<,>), "brarovo.utils.Pair");
 
-			AddType(typeof(ByValue<>), "brarovo.db.ByValue");
 			AddType(typeof(XmlAsValue), "brarovo.db.XmlAsValue");
 			AddType(typeof(EntitiesUpdate), "brarovo.back.cache.EntitiesUpdate");
 			AddType(typeof(EntitiesUpdateItem), "brarovo.db.EntitiesUpdateItem");
 
 			AddType(typeof(HashSet<>), "java.util.HashSet");
-			AddType(typeof(HashSet<>), "java.util.HashSet");
 
-			AddType(typeof(List<>), "java.util.ArrayList");
-			AddType(typeof(List<>), "java.util.ArrayList");
-			AddType(typeof(List<>), "java.util.ArrayList");
-			AddType(typeof(List<>), "java.util.ArrayList");
 			AddType(typeof(List<>), "java.util.ArrayList");
 
 			// Dictionary pairs with java.util.HashMap, whose iteration order is not defined. Do
 			// not rely on key order in fields such as RKeeperMenu.Categories or
 			// PricesForCategories.
-			AddType(typeof(Dictionary<,>), "java.util.HashMap");
-			AddType(typeof(Dictionary<,>), "java.util.HashMap");
 			AddType(typeof(Dictionary<,>), "java.util.HashMap");
 
 			AddType(typeof(Exception), "java.lang.Exception");
