@@ -111,8 +111,8 @@ namespace Brarovo.Transfer.Reference.csv
         public static List<ExternalChoiceBindingInfo> LoadChoiceBindings(string fileName, char delimiter, Encoding encoding)
         {
             var dict = new Dictionary<string, ExternalChoiceBindingInfo>();
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
@@ -198,8 +198,8 @@ namespace Brarovo.Transfer.Reference.csv
             var result = new CsvNomenclatureResult();
             var choiceBindings = new Dictionary<string, ExternalChoiceBindingInfo>();
             var products = new Dictionary<string, ExternalMenuItem>();
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
@@ -295,8 +295,8 @@ namespace Brarovo.Transfer.Reference.csv
         {
             var dict = new Dictionary<string, ExternalAssemblyChart>();
             ExternalAssemblyChart currentChart = null;
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
@@ -337,7 +337,7 @@ namespace Brarovo.Transfer.Reference.csv
                         chart.Amount = GetNullableDecimal(csv, FieldAssemblyChartAmount);
                         chart.DateFrom = GetDate(csv, FieldAssemblyChartDateFrom);
                         chart.DateTo = GetNullableDate(csv, FieldAssemblyChartDateTo);
-                        chart.WriteoffStrategy = GetInt(csv, FieldAssemblyChartWriteoffStrategy, 0);
+                        chart.WriteoffStrategy = GetInt(csv, FieldAssemblyChartWriteoffStrategy, MappingConst.PRODUCT_WRITEOFF_STRATEGY_ASSEMLBE.Id);
                         chart.Technology = GetString(csv, FieldAssemblyChartTechnology);
                         chart.Description = GetString(csv, FieldAssemblyChartDescription);
                         chart.Appearance = GetString(csv, FieldAssemblyChartAppearance);
@@ -643,8 +643,8 @@ namespace Brarovo.Transfer.Reference.csv
         public static List<ExternalMenuGroup> LoadGroups(string fileName, char delimiter, Encoding encoding)
         {
             var items = new List<ExternalMenuGroup>();
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
@@ -718,8 +718,8 @@ namespace Brarovo.Transfer.Reference.csv
             // Items are filled then.
             var priceList = new ExternalTreeMenuChangeDocument(default(DateTime));
             var dict = new Dictionary<string, ExternalTreeMenuChangeDocumentItem>();
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
@@ -872,8 +872,8 @@ namespace Brarovo.Transfer.Reference.csv
         public static List<ExternalMenuItem> LoadProducts(string fileName, char delimiter, Encoding encoding)
         {
             var dict = new Dictionary<string, ExternalMenuItem>();
-            using (var sw = new StreamReader(fileName, encoding))
-            using (var csv = new CsvReader(sw, true, delimiter))
+            using (var reader = new StreamReader(fileName, encoding))
+            using (var csv = new CsvReader(reader, true, delimiter))
             {
                 while (csv.Read())
                 {
